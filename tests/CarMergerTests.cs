@@ -83,7 +83,7 @@ public class ValueTests{
 		Value v = 2500500;
 		Assert.Equal(2500500f, v.ToFloat());
 		Assert.Equal(2500500L, v.ToLong());
-		Assert.Equal(2500000, ((Value)2500000).ToInt());
+		Assert.Equal(2500500, v.ToInt());
 	}
 }
 

@@ -94,7 +94,7 @@ namespace Alrenix.CarMerger{
 			new ExponentName(180, "Nvu", "Novenquinquagintillion"),
 			new ExponentName(183, "Sxg", "Sexagintillion"),
 			new ExponentName(186, "Uns", "Unsexagintillion"),
-			new ExponentName(189, "Dus", "Duosexagintillio"),
+			new ExponentName(189, "Dus", "Duosexagintillion"),
 			new ExponentName(192, "Trs", "Tresexagintillion"),
 			new ExponentName(195, "Qts", "Quattuorsexagintillion"),
 			new ExponentName(198, "Qns", "Quinquasexagintillion"),

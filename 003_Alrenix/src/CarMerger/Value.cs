@@ -283,7 +283,7 @@ namespace Alrenix.CarMerger{
 			return  (float)coreValue * (float)System.Math.Pow(10, coreExponent);
 		}
 		public int ToInt(){
-			return (int)coreValue * (int)System.Math.Pow(10, coreExponent);
+			return (int)(coreValue * System.Math.Pow(10, coreExponent));
 		}
 		public long ToLong(){
 			return (long)(coreValue * System.Math.Pow(10, coreExponent));
