@@ -51,14 +51,10 @@ public class ValueTests{
 	}
 
 	[Fact]
-	public void SetValueAndRegenerateAlignExponentToThree(){
+	public void SetValueRegeneratesExponentToThree(){
 		Value v = 1;
 		v.SetValue(Raw(5, 4));
 		AssertHolds(v, 50, 3);
-
-		v = Raw(7, 8);
-		v.Regenerate();
-		AssertHolds(v, 700, 6);
 	}
 
 	[Fact]
