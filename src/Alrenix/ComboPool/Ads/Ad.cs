@@ -74,7 +74,7 @@ namespace Alrenix.ComboPool.Ads{
             // Stores 50 whatever size is reported; any positive value stops further banner
             // requests.
             BannerSize = 50;
-            Debug.LogFormat("[Ads] Showing banner ad! Returned value: {0}", 50);
+            Debug.LogFormat("[Ads] Showing banner ad! Returned value: {0}", BannerSize);
         }
 
         void OnInterstitialShown(){
